@@ -172,14 +172,14 @@ public class Game {
 			Invariant ($"timeScale={Time.timeScale} volume={AudioListener.volume} pause={AudioListener.pause}")
 		};
 		foreach (GameObject go in GameObject.scene) {
-			if (go.GetComponent<Text> ())
-				state.Add (go.name + " \"" + go.GetComponent<Text> ().text + "\"");
-			if (go.GetComponent<Image> ())
-				state.Add (Invariant ($"{go.name} fill={go.GetComponent<Image> ().fillAmount}"));
-			if (go.GetComponent<Slider> ())
-				state.Add (Invariant ($"{go.name} value={go.GetComponent<Slider> ().value}"));
-			if (go.GetComponent<AudioSource> ())
-				state.Add (Invariant ($"{go.name} volume={go.GetComponent<AudioSource> ().volume}"));
+			if (go.GetComponent<Text> () is Text text)
+				state.Add (go.name + " \"" + text.text + "\"");
+			if (go.GetComponent<Image> () is Image image)
+				state.Add (Invariant ($"{go.name} fill={image.fillAmount}"));
+			if (go.GetComponent<Slider> () is Slider slider)
+				state.Add (Invariant ($"{go.name} value={slider.value}"));
+			if (go.GetComponent<AudioSource> () is AudioSource audio)
+				state.Add (Invariant ($"{go.name} volume={audio.volume}"));
 			if (go.GetComponent<SmoothLookAt> ())
 				state.Add ("camera " + go.transform.rotation);
 		}
