@@ -69,6 +69,17 @@ public class LevelTests : GameTest {
 		Assert.Equal (1f, Time.timeScale);
 	}
 
+	[Theory]
+	[InlineData ("play7", "next2", "level")]
+	[InlineData ("play77", "nextsnow2", "levelsnow")]
+	[InlineData ("play777", "nextgreen", "levelgreen")]
+	[InlineData ("play7777", "nextcity", "levelcity")]
+	public void NextAfterTheMapsLastLevelPlaysItAgain (string play, string next, string levelKey) {
+		Do ("click " + play, "stay finishline1 6", "click " + next);
+		Assert.Equal (8, PlayerPrefs.GetInt (levelKey));
+		Assert.True (Shown ("level8"));
+	}
+
 	[Fact]
 	public void PauseStopsTimeAndResumeRestartAndMenuLeaveIt () {
 		Do ("click play1", "click showPasuepanel");
@@ -87,8 +98,9 @@ public class LevelTests : GameTest {
 		Do ("run 1", "click restartButton", "run 0.5");
 		Assert.Equal ("scene1", Scene);
 		Assert.Equal ("119", Timer);
-		Do ("click manuButton");
+		Do ("click showPasuepanel", "click manuButton");
 		Assert.Equal ("mainmenu", Scene);
+		Assert.Equal (1f, Time.timeScale);
 	}
 
 	[Fact]

@@ -332,6 +332,7 @@ public class pause : MonoBehaviour {
 		isPause = false;
 	}
 	public void manuButton(){
+		Time.timeScale = 1;
 		AudioListener.pause = false;
 		Application.LoadLevel ("mainmenu");
 	}
@@ -443,7 +444,7 @@ public class pause : MonoBehaviour {
 				PlayerPrefs.SetInt ("locksnow", 8);
 			}
 		} else if (PlayerPrefs.GetInt ("levelsnow") == 8 && PlayerPrefs.GetString ("levelsnow8") == "clear") {
-			PlayerPrefs.SetInt ("levelsnow", 9);
+			PlayerPrefs.SetInt ("levelsnow", 8);
 			if (PlayerPrefs.GetInt ("locksnow") > 9) {
 				PlayerPrefs.SetInt ("locksnow", PlayerPrefs.GetInt ("locksnow"));
 			} else {
