@@ -18,6 +18,15 @@ public class MainMenuTests : GameTest {
 		Assert.False (Shown ("modeselection"));
 	}
 
+	[Fact]
+	public void ClosingTheModeSelectionBringsBackTheMenu () {
+		Do ("click mode", "click closebtn");
+		Assert.False (Shown ("modeselection"));
+		Assert.True (Shown ("strtbtn") && Shown ("settingbtn") && Shown ("morebtn") && Shown ("helpbtn"));
+		Do ("key Escape", "run 0.02");
+		Assert.True (Shown ("quitdialog"));
+	}
+
 	[Theory]
 	[InlineData ("start", "levelselection")]
 	[InlineData ("lvlselect2", "levelselection2")]

@@ -443,6 +443,11 @@ public class mainmenu : MonoBehaviour
 	{
 		GetComponent<AudioSource>().PlayOneShot(bubbleClick);
         modeselection.SetActive(false);
+        ismodeselection = false;
+        strtbtn.gameObject.SetActive(true);
+        settingbtn.SetActive(true);
+        morebtn.gameObject.SetActive(true);
+        helpbtn.gameObject.SetActive(true);
         
     }
 
