@@ -29,6 +29,8 @@ public class LevelTests : GameTest {
 		Assert.False (Shown ("Gameover"));
 		Do ("run 1");
 		Assert.True (Shown ("Gameover"));
+		Do ("run 2");
+		Assert.Equal ("0", Timer);
 		Assert.Equal (2, Ads);
 		Assert.Equal (0f, Time.timeScale);
 		Assert.Equal (0f, AudioListener.volume);

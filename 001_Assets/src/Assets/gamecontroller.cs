@@ -66,7 +66,7 @@ public class gamecontroller : MonoBehaviour {
 	 public virtual  void   Update (){
 		if ( Application.loadedLevel == 2 || Application.loadedLevel == 3 || Application.loadedLevel == 4 || Application.loadedLevel == 5){
     if(!pause.isPause){
-    myTimer -= Time.fixedDeltaTime;
+    myTimer -= Time.deltaTime;
 		mytime.text= "" + (int)myTimer;
 		if(myTimer <= 0) {
 			Invoke("gameover",0.2f);
