@@ -267,14 +267,12 @@ public class pause : MonoBehaviour {
 		}
 	}
 	public void soundOnButtonMethod(){
-		string vol = PlayerPrefs.GetString ("isVolume");
 		PlayerPrefs.SetString ("isVolume", "off");
 		AudioListener.volume=0;
 		soundOn.SetActive(false);
 		soundOff.SetActive(true);
 	}
 	public void soundOffButtonMethod(){
-		string vol = PlayerPrefs.GetString ("isVolume");
 		PlayerPrefs.SetString ("isVolume", "on");
 		AudioListener.volume=1;
 		soundOn.SetActive(true);
